@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading;
 
@@ -30,7 +31,8 @@ namespace DeviceStub
         static void Main(string[] args)
         {
             int httpPort = args.Length > 0 ? int.Parse(args[0]) : 8090;
-            loaded = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "devices.json"))).AsArray();
+            loaded = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "devices.json")), null,
+                new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }).AsArray();
             devices = loaded.DeepClone().AsArray();
 
             Socket udp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
