@@ -98,11 +98,17 @@ namespace NBUdpDemo
                 newStream.Close();
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 if (newStream != null)
                 {
                     newStream.Close();
+                }
+                // A non-success status throws a WebException that carries the response; it is
+                // closed below like one that GetResponse returned.
+                if (httpWebResponse == null && ex is WebException)
+                {
+                    httpWebResponse = ((WebException)ex).Response as HttpWebResponse;
                 }
                 if (httpWebResponse != null)
                 {

@@ -42,7 +42,11 @@ namespace NBUdpDemo
                 }
             }
             cbx_IP.DataSource = listIP;
-            cbx_IP.SelectedIndex = 0;
+            // With no IPv4 address the list stays empty and nothing is selected.
+            if (listIP.Count > 0)
+            {
+                cbx_IP.SelectedIndex = 0;
+            }
         }
         #endregion
 
@@ -70,7 +74,7 @@ namespace NBUdpDemo
             listDevice.Refresh();
             list_netdevice.Clear();
 
-            string ip = cbx_IP.SelectedValue.ToString();
+            string ip = Convert.ToString(cbx_IP.SelectedValue);
             try
             {
                 IPAddress ips = IPAddress.Parse(ip);

@@ -37,7 +37,15 @@ namespace NBUdpDemo
             List<NetDevice> list = new List<NetDevice>();
             using (UdpClient udp = Open(cardIp, SEARCH_QUIET_MS))
             {
-                Send(udp, IPAddress.Broadcast, Request(FUNC_SEARCH, password, null));
+                try
+                {
+                    Send(udp, IPAddress.Broadcast, Request(FUNC_SEARCH, password, null));
+                }
+                catch (SocketException)
+                {
+                    // 没有IPv4网卡时广播发不出去，也就搜不到设备
+                    return list;
+                }
                 string reply;
                 while ((reply = Receive(udp)) != null)
                 {
