@@ -38,7 +38,7 @@ namespace NBUdpDemo
             {
                 MessageBox.Show("OK");
             }
-            else if (state == 255)
+            else if (state == SerchDeviceHelp.STATE_NO_REPLY)
             {
                 MessageBox.Show("failure");
             }

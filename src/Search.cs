@@ -205,7 +205,7 @@ namespace NBUdpDemo
             {
                 MessageBox.Show("OK");
             }
-            else if (state == 255)
+            else if (state == SerchDeviceHelp.STATE_NO_REPLY)
             {
                 MessageBox.Show("failure");
             }
@@ -236,7 +236,7 @@ namespace NBUdpDemo
             {
                 MessageBox.Show("OK");
             }
-            else if (state == 255)
+            else if (state == SerchDeviceHelp.STATE_NO_REPLY)
             {
                 MessageBox.Show("failure");
             }
@@ -267,7 +267,7 @@ namespace NBUdpDemo
             {
                 MessageBox.Show("OK");
             }
-            else if (state == 255)
+            else if (state == SerchDeviceHelp.STATE_NO_REPLY)
             {
                 MessageBox.Show("failure");
             }
@@ -330,7 +330,7 @@ namespace NBUdpDemo
                 // Success goes to the message lists; failures use a dialog.
                 addMessage("OK,[" + IMEI + "]-[" + model + "]");
             }
-            else if (state == 255)
+            else if (state == SerchDeviceHelp.STATE_NO_REPLY)
             {
                 MessageBox.Show("failure");
             }
