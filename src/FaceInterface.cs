@@ -20,34 +20,27 @@ namespace NBUdpDemo
             // url is a host or host:port without scheme, and strMethod becomes the path; pass and
             // isCheck are not added to the body here, so strSenDate must already be the full JSON.
             string pUrl = "http://" + url + "/" + strMethod;
-            string strRet = "";
-            string pReqdata = strSenDate;
             // RequestMeg holds the body of the last SendC or getDeviceInfo call only; getUserPower
             // never updates it.
-            RequestMeg = pReqdata;
+            RequestMeg = strSenDate;
             string pMethod = "POST";
-            strRet = HttpRequest(pUrl, pReqdata, pMethod, 5000, isCheck);
-
-            return strRet;
+            return HttpRequest(pUrl, strSenDate, pMethod, 5000, isCheck);
         }
         public string getDeviceInfo(string url, string pass)
         { 
             string pUrl = "http://" + url + "/getDeviceInfo";
-            string pRet = "";
             Dictionary<string, string> sReq1 = new Dictionary<string, string>();
             sReq1.Add("pass", pass);
             string pReqdata = JsonConvert.SerializeObject(sReq1);
 
             RequestMeg = pReqdata;
             string pMethod = "POST";
-            pRet = HttpRequest(pUrl, pReqdata, pMethod,5000);
-            return pRet;
+            return HttpRequest(pUrl, pReqdata, pMethod,5000);
         }
         //获取用户信息
         public string getUserPower(string url, string pass, int index)
         {
             string pUrl = "http://" + url + "/getUserPower";
-            string pRet = "";
             Dictionary<string, object> sReq = new Dictionary<string, object>();
             sReq.Add("pass", pass);
             // index is serialized as a JSON number, e.g. {"pass":"x","index":3}, because the
@@ -55,8 +48,7 @@ namespace NBUdpDemo
             sReq.Add("index", index);
             string pReqdata = JsonConvert.SerializeObject(sReq);
             string pMethod = "POST";
-            pRet = HttpRequest(pUrl, pReqdata, pMethod);
-            return pRet;
+            return HttpRequest(pUrl, pReqdata, pMethod);
         }
         //http 请求
         //url 地址  requestData请求数据 ,method请求方式, timeout 超时时间
@@ -87,7 +79,6 @@ namespace NBUdpDemo
                 newStream.Write(buffer, 0, buffer.Length);
                 newStream.Flush();
                 httpWebResponse = (HttpWebResponse)(httpWebRequest.GetResponse());
-                long contentLength = httpWebResponse.ContentLength;
 
                 StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
                 //读取请求返回的数据

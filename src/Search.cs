@@ -77,7 +77,7 @@ namespace NBUdpDemo
             string ip = Convert.ToString(cbx_IP.SelectedValue);
             try
             {
-                IPAddress ips = IPAddress.Parse(ip);
+                IPAddress.Parse(ip);
             }
             catch
             {
